@@ -51,6 +51,33 @@ namespace Tests
             }
         }
 
+        /// <summary>Picks the level in the menu, starts it and waits out the countdown.</summary>
+        protected void StartLevel(int level) => Do("click Play", $"click Level {level}", "click Start", "wait 3.6");
+
+        /// <summary>Runs frames until the camera reaches x, or time stops.</summary>
+        protected void DriveTo(float x)
+        {
+            for (int frame = 0; frame < 5000 && X < x && Time.timeScale > 0; frame++)
+            {
+                Do("wait 0.02");
+            }
+        }
+
+        /// <summary>Level 1 from the menu to the goal: eggs in both lanes, past the rock and the log.</summary>
+        protected void PlayToGoal(int level = 1)
+        {
+            StartLevel(level);
+            DriveTo(9.5f);
+            Do("hold W 0.1");
+            DriveTo(22);
+            Do("hold S 0.1");
+            DriveTo(70);
+        }
+
+        protected static float X => Position("Main Camera").x;
+
+        protected static float Y => Position("Ameise").y;
+
         protected static GameObject Find(string name) => GameObject.Find(name);
 
         protected static string Text(string name) => Find(name).GetComponent<UnityEngine.UI.Text>().text;
