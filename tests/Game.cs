@@ -63,10 +63,9 @@ namespace Tests
             }
         }
 
-        /// <summary>Level 1 from the menu to the goal: eggs in both lanes, past the rock and the log.</summary>
-        protected void PlayToGoal(int level = 1)
+        /// <summary>From the end of the countdown to the goal: eggs in both lanes, past the rock and the log.</summary>
+        protected void PlayToGoal()
         {
-            StartLevel(level);
             DriveTo(9.5f);
             Do("hold W 0.1");
             DriveTo(22);

@@ -23,6 +23,7 @@ namespace Tests
         public void GoalStopsTimeAndShowsScoreBestAndTheNameFieldForATopFourScore()
         {
             Store("", ("Ann", 900), ("Bob", 800), ("Cy", 400), ("Di", 300));
+            StartLevel(1);
             PlayToGoal();
             Assert.Equal(0, Time.timeScale);
             Assert.Equal("Your Score: 500", Text("Score_Text"));
@@ -37,6 +38,7 @@ namespace Tests
         public void ScoreBelowTheTopFourOpensNoNameField()
         {
             Store("", ("Ann", 900), ("Bob", 800), ("Cy", 700), ("Di", 600));
+            StartLevel(1);
             PlayToGoal();
             Assert.True(Live("Evaluation"));
             Assert.False(Live("Name Input"));
@@ -45,6 +47,7 @@ namespace Tests
         [Fact]
         public void SaveAndMainMenuWriteTheRunIntoTheLevelsList()
         {
+            StartLevel(1);
             PlayToGoal();
             Do("type Ann Lee", "click Save");
             Assert.Equal(0, Engine.loadedScene);
@@ -54,26 +57,18 @@ namespace Tests
 
             Do("click Start", "wait 0.1");
             Assert.Equal(3, Life_Manager.lifeCounter);
-            PlayToGoalFromStart();
+            Do("wait 3.5");
+            PlayToGoal();
             Do("type Bö", "click Main Menu", "click Play", "click Level 1");
             Assert.Equal(" 1. Bö 500", Text("Highscore 1"));
             Assert.Equal(" 2. Ann Lee 500", Text("Highscore 2"));
         }
 
-        void PlayToGoalFromStart()
-        {
-            Do("wait 3.5");
-            DriveTo(9.5f);
-            Do("hold W 0.1");
-            DriveTo(22);
-            Do("hold S 0.1");
-            DriveTo(70);
-        }
-
         [Fact]
         public void NextLevelSavesAndStartsTheNextLevelThenTheCredits()
         {
-            PlayToGoal(4);
+            StartLevel(4);
+            PlayToGoal();
             Do("type Ann", "click Next Level");
             Assert.Equal(5, Engine.loadedScene);
             Assert.Equal("Ann " + GoallineTrigger.currentScore, Rank(1, "_4"));
@@ -81,7 +76,8 @@ namespace Tests
             Assert.Equal(3, Life_Manager.lifeCounter);
             Assert.Equal("Score: 0", Text("Score"));
 
-            PlayToGoalFromStart();
+            Do("wait 3.5");
+            PlayToGoal();
             Assert.True(Live("Evaluation"));
             Do("type Bob", "click Next Level");
             Assert.Equal(6, Engine.loadedScene);

@@ -11,10 +11,9 @@ namespace Tests
 
         static bool Animation(string name) => Find("Ameise").GetComponent<Animator>().GetBool(name);
 
-        /// <summary>Level 2 from the menu into the rock, the log and the beetle: three frontal crashes.</summary>
+        /// <summary>From the end of the countdown into the rock, the log and the beetle: three frontal crashes.</summary>
         void CrashThreeTimes(System.Action afterEach = null)
         {
-            StartLevel(2);
             DriveTo(21);
             afterEach?.Invoke();
             DriveTo(25.5f);
@@ -209,6 +208,7 @@ namespace Tests
         public void LifeIconsGoFromThreeToOne()
         {
             var shown = new System.Collections.Generic.List<string>();
+            StartLevel(2);
             CrashThreeTimes(() => shown.Add($"{Live("Life 1")} {Live("Life 2")} {Live("Life 3")}"));
             shown.Add($"{Live("Life 1")} {Live("Life 2")} {Live("Life 3")}");
             Assert.Equal(new[] { "True True False", "True False False", "False False False" }, shown);
@@ -243,6 +243,7 @@ namespace Tests
         [Fact]
         public void GameOverStopsTimeAndOffersTryAgainOrTheMenu()
         {
+            StartLevel(2);
             CrashThreeTimes();
             Assert.Equal(0, Time.timeScale);
             Assert.True(Live("Game Over"));
@@ -259,19 +260,10 @@ namespace Tests
             Assert.Equal(1, Time.timeScale);
 
             Do("wait 3.5");
-            CrashThreeTimesAgain();
+            CrashThreeTimes();
+            Assert.True(Live("Game Over"));
             Do("click Main Menu");
             Assert.Equal(0, Engine.loadedScene);
-        }
-
-        void CrashThreeTimesAgain()
-        {
-            DriveTo(25.5f);
-            Do("hold W 0.1");
-            DriveTo(34.2f);
-            Do("hold S 0.3");
-            DriveTo(45);
-            Assert.True(Live("Game Over"));
         }
 
         [Fact]
