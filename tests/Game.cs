@@ -63,13 +63,18 @@ namespace Tests
             }
         }
 
-        /// <summary>From the end of the countdown to the goal: eggs in both lanes, past the rock and the log.</summary>
-        protected void PlayToGoal()
+        /// <summary>From the end of the countdown: eggs in both lanes, past the rock, back in LANE3 before the log.</summary>
+        protected void DodgeTheRock()
         {
             DriveTo(9.5f);
             Do("hold W 0.1");
             DriveTo(22);
             Do("hold S 0.1");
+        }
+
+        protected void PlayToGoal()
+        {
+            DodgeTheRock();
             DriveTo(70);
         }
 

@@ -187,10 +187,7 @@ namespace Tests
             foreach (bool fromTheSide in new[] { false, true })
             {
                 StartLevel(1);
-                DriveTo(9.5f);
-                Do("hold W 0.1");
-                DriveTo(22);
-                Do("hold S 0.1");
+                DodgeTheRock();
                 DriveTo(30);
                 output.GetStringBuilder().Clear();
                 while (Position("Beetle").x - X > (fromTheSide ? 0.2f : 3f))
