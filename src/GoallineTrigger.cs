@@ -221,10 +221,10 @@ public class GoallineTrigger : MonoBehaviour
             currentScore = Score_Manager.score;
             scoreShow.text = "Your Score: " + currentScore;
 
-            // highScore1 to highScore4 and their per-level counterparts are loaded from
-            // PlayerPrefs only inside Evaluation. Here they hold whatever the last Evaluation call
-            // in this session left in them, or 0 before any call. With all of them at 0, any score
-            // of 0 or more opens the name field.
+            // Evaluation loads highScore1 to highScore4 and their per-level counterparts from
+            // PlayerPrefs, so the checks below compare against the stored lists. It saves nothing
+            // here, because saveHighscore is only set by the buttons of the evaluation window.
+            Evaluation();
             if ((currentScore >= highScore1) && MainMenu.selectedLevel == 1)
             {
                 highscoreShow = GameObject.Find("Highscore_Text").GetComponent<Text>();

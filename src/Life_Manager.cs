@@ -36,17 +36,17 @@ public class Life_Manager : MonoBehaviour
     /// </summary>
     void deathCounter()
     {
-        if (lifeCounter == 2)
+        if (lifeCounter <= 2)
         {
             thirdAlive = false;
             thirdLife.SetActive(thirdAlive);
         }
-        else if (lifeCounter == 1)
+        if (lifeCounter <= 1)
         {
             secondAlive = false;
             secondLife.SetActive(secondAlive);
         }
-        else if (lifeCounter == 0)
+        if (lifeCounter <= 0)
         {
             firstAlive = false;
             firstLife.SetActive(firstAlive);

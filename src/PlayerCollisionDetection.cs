@@ -44,8 +44,9 @@ public class PlayerCollisionDetection : MonoBehaviour {
     }
 
     /// <summary>
-    /// Eggs are handled in Stay rather than Enter, and the egg is destroyed in the same call, so
-    /// each egg is counted once.
+    /// Eggs are handled in Stay rather than Enter. The egg loses its tag before it is destroyed, so
+    /// another child collider or physics step that still touches it before the destroy takes
+    /// effect does not count it again.
     /// </summary>
     private void OnTriggerStay2D(Collider2D coll2D)
     {
@@ -56,6 +57,7 @@ public class PlayerCollisionDetection : MonoBehaviour {
             // Runs after collectEgg, so the egg just eaten already counts toward the next
             // multiplier step but is scored at the old rate.
             scoreMulti.GetComponent<Score_Multiplicator>().activateMultiplicator();
+            coll2D.gameObject.tag = "Untagged";
             Destroy(coll2D.gameObject);
         }
     }

@@ -98,9 +98,10 @@ public class PlayerController : MonoBehaviour {
         // Within 0.001 units the player snaps to the lane's exact y and the move ends.
         if (speedX > 1 * 0.001f)
         {
-            if (Vector2.Dot(toNewLane.normalized, toOldLane.normalized) == 2)
+            // Past the new lane, the player is moved back onto it in one step.
+            if (Vector2.Dot(toNewLane, verticalDirection) < 0)
             {
-                rb2D.velocity = rb2D.velocity - verticalDirection;
+                rb2D.velocity = rb2D.velocity + toNewLane / Time.fixedDeltaTime;
             }
             else
             {
@@ -177,12 +178,12 @@ public class PlayerController : MonoBehaviour {
     {
         Debug.Log("Frontal Collision");
 
-        // With lifeLost above 1 the counter can skip past 0, and then neither branch below runs.
+        // With lifeLost above 1 the counter can skip past 0, which is game over too.
         Life_Manager.lifeCounter = Life_Manager.lifeCounter - Life_Manager.lifeLost;
         Score_Manager.score = Score_Manager.score - Score_Manager.scoreLost;
         scoreUnderLimit();
 
-        if (Life_Manager.lifeCounter == 0)
+        if (Life_Manager.lifeCounter <= 0)
         {
             Time.timeScale = 0f;
             GameOverOn = true;
@@ -226,7 +227,7 @@ public class PlayerController : MonoBehaviour {
             Score_Manager.score = Score_Manager.score - Score_Manager.scoreLost;
             scoreUnderLimit();
 
-            if (Life_Manager.lifeCounter == 0)
+            if (Life_Manager.lifeCounter <= 0)
             {
                 Time.timeScale = 0f;
                 GameOverOn = true;
@@ -243,7 +244,7 @@ public class PlayerController : MonoBehaviour {
             Score_Manager.score = Score_Manager.score - Score_Manager.scoreLost;
             scoreUnderLimit();
 
-            if (Life_Manager.lifeCounter == 0)
+            if (Life_Manager.lifeCounter <= 0)
             {
                 Time.timeScale = 0f;
                 GameOverOn = true;

@@ -19,6 +19,14 @@ namespace Tests
             PlayerPrefs.GetString(new[] { "ErsterKey", "ZweiterKey", "DritterKey", "VierterKey" }[rank - 1] + suffix)
             + " " + PlayerPrefs.GetInt($"HighScore{rank}{suffix}", -1);
 
+        /// <summary>From the end of the countdown: jumps to just before the goal with that score and crosses it.</summary>
+        void FinishWith(int score)
+        {
+            Find("Main Camera").transform.position = new Vector3(62, 0, 0);
+            Score_Manager.score = score;
+            DriveTo(70);
+        }
+
         [Fact]
         public void GoalStopsTimeAndShowsScoreBestAndTheNameFieldForATopFourScore()
         {
@@ -40,6 +48,15 @@ namespace Tests
             Store("", ("Ann", 900), ("Bob", 800), ("Cy", 700), ("Di", 600));
             StartLevel(1);
             PlayToGoal();
+            Assert.True(Live("Evaluation"));
+            Assert.False(Live("Name Input"));
+
+            // A run saved in this session moves the list up to 1000/900/800/700; the next start
+            // goes straight from the menu, without picking the level again.
+            Do("click Main Menu", "click Play", "click Start", "wait 3.6");
+            FinishWith(1000);
+            Do("type Eve", "click Save", "click Play", "click Start", "wait 3.6");
+            FinishWith(650);
             Assert.True(Live("Evaluation"));
             Assert.False(Live("Name Input"));
         }
@@ -96,9 +113,7 @@ namespace Tests
             Store("_3", ("A", 50), ("B", 40), ("C", 30), ("D", 20));
             PlayerPrefs.SetInt("EggResult3", 11);
             StartLevel(3);
-            Find("Main Camera").transform.position = new Vector3(62, 0, 0);
-            Score_Manager.score = score;
-            DriveTo(70);
+            FinishWith(score);
             Assert.Equal(score >= 20, Live("Name Input"));
             Do("type New", "click Save");
 

@@ -72,6 +72,11 @@ namespace Tests
             Assert.Equal(-2f, Y);
             Do("hold S 1", "wait 0.3");
             Assert.Equal(-4f, Y);
+
+            // At a change speed whose steps overshoot the lane, the ant comes back and stops on it.
+            Find("Ameise").GetComponent<PlayerController>().changeSpeed = 7;
+            Do("press W", "wait 1");
+            Assert.Equal(-2f, Y);
         }
 
         [Fact]
