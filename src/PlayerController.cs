@@ -94,9 +94,9 @@ public class PlayerController : MonoBehaviour {
         }
 
         // Only the vertical distance matters; toNewLane has no x part.
-        float speedX = toNewLane.magnitude;
+        float distanceToLane = toNewLane.magnitude;
         // Within 0.001 units the player snaps to the lane's exact y and the move ends.
-        if (speedX > 1 * 0.001f)
+        if (distanceToLane > 0.001f)
         {
             // Past the new lane, the player is moved back onto it in one step.
             if (Vector2.Dot(toNewLane, verticalDirection) < 0)
@@ -108,7 +108,7 @@ public class PlayerController : MonoBehaviour {
                 rb2D.velocity = rb2D.velocity + verticalDirection * changeSpeed;
             }
         }
-        else if (speedX <= 1 * 0.001f)
+        else if (distanceToLane <= 0.001f)
         {
             currentPositionLane = newPositionLane;
             transform.position = new Vector2(transform.position.x, lane[newPositionLane]);
