@@ -16,7 +16,6 @@ public class PlayerController : MonoBehaviour {
     static public LANES currentPositionLane = LANES.LANE3;
 
     private Vector2 toNewLane;
-    private Vector2 toOldLane;
 
     public static bool GameOverOn = false;
     public static bool respawnOn = false;
@@ -84,14 +83,6 @@ public class PlayerController : MonoBehaviour {
     {
         CheckForPlayerInput();
         toNewLane = new Vector2(0, lane[newPositionLane] - transform.position.y);
-        if (verticalDirection == Vector2.down)
-        {
-            toOldLane = new Vector2(0, lane[newPositionLane] + 1 - transform.position.y);
-        }
-        else if (verticalDirection == Vector2.up)
-        {
-            toOldLane = new Vector2(0, lane[newPositionLane] - 1 - transform.position.y);
-        }
 
         // Only the vertical distance matters; toNewLane has no x part.
         float distanceToLane = toNewLane.magnitude;
